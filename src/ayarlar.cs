@@ -185,12 +185,10 @@ namespace KomisyonHesabı
             fr.connect.Close();
         }
         /// <summary>
-        /// Reloads the child lists for the agency in lblac. It also clears the agency list, so the
-        /// agency combo stays empty until doldur runs again.
+        /// Reloads the child lists for the agency in lblac.
         /// </summary>
         private void doldurv1(string metin)
         {
-            comacente.Items.Clear();
             fr.connect.Open();
             SqlCommand sorgula = new SqlCommand(metin, fr.connect);
             sorgula.Parameters.AddWithValue("@ac", lblac.Text);
@@ -203,7 +201,7 @@ namespace KomisyonHesabı
                     comteknik.Items.Add(data["Teknik_Personel"]);
                 }
                 string ss = data["Sigorta_Sirketi"].ToString();
-                if (!comacente.Items.Contains(ss) && ss != "")
+                if (!comsigorta.Items.Contains(ss) && ss != "")
                 {
                     comsigorta.Items.Add(data["Sigorta_Sirketi"]);
                 }
@@ -300,9 +298,6 @@ namespace KomisyonHesabı
                 {
                     comteknik.Items.Clear();
                     comsigorta.Items.Clear();
-                    comacente.Items.Clear();
-                    // The agency list is cleared here too, so it stays empty until doldur runs
-                    // again.
                     ekle("Insert into Acentedet (Acente,Sigorta_Sirketi) values (@ac,@ss)");
                     MessageBox.Show("Şirket Başarıyla Eklendi");
                     doldurv1("Select Acente,Teknik_Personel,Sigorta_Sirketi from Acentedet where Acente=@ac");
@@ -396,6 +391,7 @@ namespace KomisyonHesabı
             // An unknown agency shows the add button and locks the staff and company boxes, since
             // rows under an agency that does not exist yet cannot be added. A known agency unlocks
             // them, shows delete and reloads its lists.
+            lblac.Text = comacente.Text;
             kontrol("Select Acente from Acentedet where Acente=@ac");
             if( comacente.Text != "")
             {

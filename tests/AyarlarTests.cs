@@ -177,6 +177,35 @@ namespace Komisyonum.Tests
         }
 
         [Fact]
+        public void AgencyListStaysAfterAddingStaffOrCompany()
+        {
+            Seed("Anadolu");
+            Seed("Axa");
+            Open();
+            Box("comacente").SelectedItem = "Anadolu";
+            Box("comteknik").Text = "Ahmet";
+            Click("btnteknitadd");
+            Assert.Equal(new[] { "Anadolu", "Axa" }, Items("comacente"));
+            Box("comsigorta").Text = "Axa"; // a company named like another agency is still listed
+            Click("btnsigortaadd");
+            Assert.Equal(new[] { "Anadolu", "Axa" }, Items("comacente"));
+            Assert.Equal(new[] { "Axa" }, Items("comsigorta"));
+        }
+
+        [Fact]
+        public void TypedAgencyLoadsItsOwnLists()
+        {
+            Seed("Anadolu", "Ahmet");
+            Seed("Mapfre", "Veli");
+            Open();
+            Type("comacente", "Mapfre");
+            Assert.Equal(new[] { "Veli" }, Items("comteknik"));
+            Box("comteknik").Text = "Osman";
+            Click("btnteknitadd");
+            Assert.Equal(new[] { "Veli", "Osman" }, Items("comteknik"));
+        }
+
+        [Fact]
         public void CloseButtonEndsTheProgram()
         {
             var timer = new Timer { Interval = 50 };
