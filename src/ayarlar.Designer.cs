@@ -266,6 +266,7 @@ namespace KomisyonHesabı
             this.btnteknikd.TabIndex = 50;
             this.btnteknikd.UseVisualStyleBackColor = false;
             this.btnteknikd.Visible = false;
+            this.btnteknikd.Click += new System.EventHandler(this.btnteknikd_Click);
             // 
             // btnsigortad
             // 
@@ -281,6 +282,7 @@ namespace KomisyonHesabı
             this.btnsigortad.TabIndex = 51;
             this.btnsigortad.UseVisualStyleBackColor = false;
             this.btnsigortad.Visible = false;
+            this.btnsigortad.Click += new System.EventHandler(this.btnsigortad_Click);
             // 
             // ayarlar
             // 

@@ -459,9 +459,41 @@ namespace KomisyonHesabı
             kontrolv1 = true;
         }
 
+        [Obsolete]
         private void btnacented_Click(object sender, EventArgs e)
         {
+            // All of the agency's rows go, so its staff and companies go with it.
+            ekle("Delete from Acentedet where Acente=@ac");
+            MessageBox.Show("Başarıyla Silindi");
+            comteknik.Items.Clear();
+            comsigorta.Items.Clear();
+            doldur("Select Acente from Acentedet");
+            comacente.Text = "";
+            btnacented.Visible = false;
+        }
 
+        [Obsolete]
+        private void btnteknikd_Click(object sender, EventArgs e)
+        {
+            ekle("Delete from Acentedet where Acente=@ac and Teknik_Personel=@tek");
+            MessageBox.Show("Başarıyla Silindi.");
+            comteknik.Items.Clear();
+            comsigorta.Items.Clear();
+            doldurv1("Select Acente,Teknik_Personel,Sigorta_Sirketi from Acentedet where Acente=@ac");
+            comteknik.Text = "";
+            btnteknikd.Visible = false;
+        }
+
+        [Obsolete]
+        private void btnsigortad_Click(object sender, EventArgs e)
+        {
+            ekle("Delete from Acentedet where Acente=@ac and Sigorta_Sirketi=@ss");
+            MessageBox.Show("Şirket Başarıyla Silindi");
+            comteknik.Items.Clear();
+            comsigorta.Items.Clear();
+            doldurv1("Select Acente,Teknik_Personel,Sigorta_Sirketi from Acentedet where Acente=@ac");
+            comsigorta.Text = "";
+            btnsigortad.Visible = false;
         }
 
         private void comteknik_SelectedIndexChanged(object sender, EventArgs e)

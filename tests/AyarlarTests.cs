@@ -206,6 +206,50 @@ namespace Komisyonum.Tests
         }
 
         [Fact]
+        public void DeleteAgencyWithItsStaffAndCompanies()
+        {
+            Seed("Anadolu", "Ahmet");
+            Seed("Anadolu", null, "Axa");
+            Seed("Mapfre");
+            Open();
+            Box("comacente").SelectedItem = "Anadolu";
+            Assert.Equal("Başarıyla Silindi", Click("btnacented"));
+            Assert.Equal(new[] { "Mapfre" }, Query("Select Acente from Acentedet"));
+            Assert.Equal(new[] { "Mapfre" }, Items("comacente"));
+            Assert.False(Shown("btnacented"));
+        }
+
+        [Fact]
+        public void DeleteStaff()
+        {
+            Seed("Anadolu", "Ahmet");
+            Seed("Anadolu", "Veli");
+            Seed("Mapfre", "Ahmet");
+            Open();
+            Box("comacente").SelectedItem = "Anadolu";
+            Box("comteknik").Text = "Ahmet";
+            Assert.Equal("Başarıyla Silindi.", Click("btnteknikd"));
+            Assert.Equal(new[] { "Anadolu|Veli", "Mapfre|Ahmet" }, Query("Select Acente,Teknik_Personel from Acentedet"));
+            Assert.Equal(new[] { "Veli" }, Items("comteknik"));
+            Assert.False(Shown("btnteknikd"));
+        }
+
+        [Fact]
+        public void DeleteCompany()
+        {
+            Seed("Anadolu", null, "Axa");
+            Seed("Anadolu", null, "Ergo");
+            Seed("Mapfre", null, "Axa");
+            Open();
+            Box("comacente").SelectedItem = "Anadolu";
+            Box("comsigorta").Text = "Axa";
+            Assert.Equal("Şirket Başarıyla Silindi", Click("btnsigortad"));
+            Assert.Equal(new[] { "Anadolu|Ergo", "Mapfre|Axa" }, Query("Select Acente,Sigorta_Sirketi from Acentedet"));
+            Assert.Equal(new[] { "Ergo" }, Items("comsigorta"));
+            Assert.False(Shown("btnsigortad"));
+        }
+
+        [Fact]
         public void CloseButtonEndsTheProgram()
         {
             var timer = new Timer { Interval = 50 };
