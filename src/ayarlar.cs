@@ -34,23 +34,29 @@ namespace KomisyonHesabı
             // The connection is shared with the Anasayfa instance, so every query method opens it
             // and closes it again.
             fr.connect.Open();
-            SqlCommand sorgula = new SqlCommand(metin, fr.connect);
-            sorgula.Parameters.AddWithValue("@ac", comacente.Text.ToUpper());
-            sorgula.CommandType = CommandType.Text;
-            SqlDataReader data = sorgula.ExecuteReader();
-            while (data.Read())
+            try
             {
-                string acen = data["Acente"].ToString().ToUpper();
-                if((comacente.Text.ToUpper() == acen))
+                SqlCommand sorgula = new SqlCommand(metin, fr.connect);
+                sorgula.Parameters.AddWithValue("@ac", comacente.Text.ToUpper());
+                sorgula.CommandType = CommandType.Text;
+                SqlDataReader data = sorgula.ExecuteReader();
+                while (data.Read())
                 {
-                    kontrolv1 = false;
-                }
-                else
-                {
-                    kontrolv1 = true;
+                    string acen = data["Acente"].ToString().ToUpper();
+                    if((comacente.Text.ToUpper() == acen))
+                    {
+                        kontrolv1 = false;
+                    }
+                    else
+                    {
+                        kontrolv1 = true;
+                    }
                 }
             }
-            fr.connect.Close();
+            finally
+            {
+                fr.connect.Close();
+            }
         }
         /// <summary>
         /// Sets kontrolv2 to false when the agency and staff pair already exists. Both sides are
@@ -59,75 +65,93 @@ namespace KomisyonHesabı
         private void personel(string metin)
         {
             fr.connect.Open();
-            SqlCommand sorgula = new SqlCommand(metin, fr.connect);
-            sorgula.Parameters.AddWithValue("@ac", comacente.Text.ToLower());
-            sorgula.Parameters.AddWithValue("@tek", comteknik.Text.ToLower());
-            sorgula.CommandType = CommandType.Text;
-            SqlDataReader data = sorgula.ExecuteReader();
-            while (data.Read())
+            try
             {
-                string acen = data["Acente"].ToString().ToLower();
-                string teknik = data["Teknik_Personel"].ToString().ToLower();
-                if ((comacente.Text.ToLower() == acen) && (comteknik.Text.ToLower() == teknik))
+                SqlCommand sorgula = new SqlCommand(metin, fr.connect);
+                sorgula.Parameters.AddWithValue("@ac", comacente.Text.ToLower());
+                sorgula.Parameters.AddWithValue("@tek", comteknik.Text.ToLower());
+                sorgula.CommandType = CommandType.Text;
+                SqlDataReader data = sorgula.ExecuteReader();
+                while (data.Read())
                 {
-                    kontrolv2 = false;
-                }
-                else
-                {
-                    kontrolv2 = true;
+                    string acen = data["Acente"].ToString().ToLower();
+                    string teknik = data["Teknik_Personel"].ToString().ToLower();
+                    if ((comacente.Text.ToLower() == acen) && (comteknik.Text.ToLower() == teknik))
+                    {
+                        kontrolv2 = false;
+                    }
+                    else
+                    {
+                        kontrolv2 = true;
+                    }
                 }
             }
-            fr.connect.Close();
+            finally
+            {
+                fr.connect.Close();
+            }
         }
         [Obsolete]
         private void vericek(string metin)
         {
             fr.connect.Open();
-            SqlCommand sorgula = new SqlCommand(metin, fr.connect);
-            sorgula.Parameters.AddWithValue("@ac", lblac.Text);
-            sorgula.CommandType = CommandType.Text;
-            SqlDataReader data = sorgula.ExecuteReader();
-            while (data.Read())
+            try
             {
-                string tek = data["Teknik_Personel"].ToString();
-                string ss = data["Sigorta_Sirketi"].ToString();
-                if( !comteknik.Items.Contains(tek) && tek != "")
+                SqlCommand sorgula = new SqlCommand(metin, fr.connect);
+                sorgula.Parameters.AddWithValue("@ac", lblac.Text);
+                sorgula.CommandType = CommandType.Text;
+                SqlDataReader data = sorgula.ExecuteReader();
+                while (data.Read())
                 {
-                    comteknik.Items.Add(tek);
+                    string tek = data["Teknik_Personel"].ToString();
+                    string ss = data["Sigorta_Sirketi"].ToString();
+                    if( !comteknik.Items.Contains(tek) && tek != "")
+                    {
+                        comteknik.Items.Add(tek);
+                    }
+                
+                    if (!comsigorta.Items.Contains(ss) && ss != "")
+                    {
+                        comsigorta.Items.Add(ss);
+                    }
+                
+                
                 }
-                
-                if (!comsigorta.Items.Contains(ss) && ss != "")
-                {
-                    comsigorta.Items.Add(ss);
-                }
-                
-                
             }
-            fr.connect.Close();
+            finally
+            {
+                fr.connect.Close();
+            }
         }
         [Obsolete]
         private void teknik( string metin)
         {
             fr.connect.Open();
-            SqlCommand sorgula = new SqlCommand(metin, fr.connect);
-            sorgula.Parameters.AddWithValue("@ac", comacente.Text);
-            sorgula.Parameters.AddWithValue("@sss", comsigorta.Text);
-            sorgula.CommandType = CommandType.Text;
-            SqlDataReader data = sorgula.ExecuteReader();
-            while (data.Read())
+            try
             {
-                string acen = data["Acente"].ToString().ToUpper();
-                string sig = data["Sigorta_Sirketi"].ToString().ToUpper();
-                if ((comacente.Text.ToUpper() == acen) && (comsigorta.Text.ToUpper() == sig))
+                SqlCommand sorgula = new SqlCommand(metin, fr.connect);
+                sorgula.Parameters.AddWithValue("@ac", comacente.Text);
+                sorgula.Parameters.AddWithValue("@sss", comsigorta.Text);
+                sorgula.CommandType = CommandType.Text;
+                SqlDataReader data = sorgula.ExecuteReader();
+                while (data.Read())
                 {
-                    kontrolv3 = false;
-                }
-                else
-                {
-                    kontrolv3 = true;
+                    string acen = data["Acente"].ToString().ToUpper();
+                    string sig = data["Sigorta_Sirketi"].ToString().ToUpper();
+                    if ((comacente.Text.ToUpper() == acen) && (comsigorta.Text.ToUpper() == sig))
+                    {
+                        kontrolv3 = false;
+                    }
+                    else
+                    {
+                        kontrolv3 = true;
+                    }
                 }
             }
-            fr.connect.Close();
+            finally
+            {
+                fr.connect.Close();
+            }
         }
         [Obsolete]
         private void button1_Click(object sender, EventArgs e)
@@ -169,20 +193,26 @@ namespace KomisyonHesabı
         {
             comacente.Items.Clear();
             fr.connect.Open();
-            SqlCommand sorgula = new SqlCommand(metin, fr.connect);
-            sorgula.Parameters.AddWithValue("@ac", comacente.Text);
-            sorgula.CommandType = CommandType.Text;
-            SqlDataReader data = sorgula.ExecuteReader();
-            while (data.Read())
+            try
             {
-                string aa = data["Acente"].ToString();
-                if(!comacente.Items.Contains(aa) && aa!= "")
+                SqlCommand sorgula = new SqlCommand(metin, fr.connect);
+                sorgula.Parameters.AddWithValue("@ac", comacente.Text);
+                sorgula.CommandType = CommandType.Text;
+                SqlDataReader data = sorgula.ExecuteReader();
+                while (data.Read())
                 {
-                    comacente.Items.Add(data["Acente"]);
-                }
+                    string aa = data["Acente"].ToString();
+                    if(!comacente.Items.Contains(aa) && aa!= "")
+                    {
+                        comacente.Items.Add(data["Acente"]);
+                    }
                 
+                }
             }
-            fr.connect.Close();
+            finally
+            {
+                fr.connect.Close();
+            }
         }
         /// <summary>
         /// Reloads the child lists for the agency in lblac.
@@ -190,37 +220,49 @@ namespace KomisyonHesabı
         private void doldurv1(string metin)
         {
             fr.connect.Open();
-            SqlCommand sorgula = new SqlCommand(metin, fr.connect);
-            sorgula.Parameters.AddWithValue("@ac", lblac.Text);
-            sorgula.CommandType = CommandType.Text;
-            SqlDataReader data = sorgula.ExecuteReader();
-            while (data.Read())
-            {             
-                if (( data["Teknik_Personel"].ToString() != ""))
-                {
-                    comteknik.Items.Add(data["Teknik_Personel"]);
-                }
-                string ss = data["Sigorta_Sirketi"].ToString();
-                if (!comsigorta.Items.Contains(ss) && ss != "")
-                {
-                    comsigorta.Items.Add(data["Sigorta_Sirketi"]);
-                }
+            try
+            {
+                SqlCommand sorgula = new SqlCommand(metin, fr.connect);
+                sorgula.Parameters.AddWithValue("@ac", lblac.Text);
+                sorgula.CommandType = CommandType.Text;
+                SqlDataReader data = sorgula.ExecuteReader();
+                while (data.Read())
+                {             
+                    if (( data["Teknik_Personel"].ToString() != ""))
+                    {
+                        comteknik.Items.Add(data["Teknik_Personel"]);
+                    }
+                    string ss = data["Sigorta_Sirketi"].ToString();
+                    if (!comsigorta.Items.Contains(ss) && ss != "")
+                    {
+                        comsigorta.Items.Add(data["Sigorta_Sirketi"]);
+                    }
                 
+                }
             }
-            fr.connect.Close();
+            finally
+            {
+                fr.connect.Close();
+            }
         }
         [Obsolete]
         private void ekle( string ekletext)
         {
             fr.connect.Open();
-            SqlCommand da = new SqlCommand(ekletext, fr.connect);
-            da.Parameters.AddWithValue("@ac", comacente.Text);
-            da.Parameters.AddWithValue("@tek", comteknik.Text);
-            da.Parameters.AddWithValue("@ss", comsigorta.Text);
-            // Admin is bound as the string "true". Only the first-agency insert refers to @ad.
-            da.Parameters.AddWithValue("@ad", "true");
-            da.ExecuteNonQuery();
-            fr.connect.Close();
+            try
+            {
+                SqlCommand da = new SqlCommand(ekletext, fr.connect);
+                da.Parameters.AddWithValue("@ac", comacente.Text);
+                da.Parameters.AddWithValue("@tek", comteknik.Text);
+                da.Parameters.AddWithValue("@ss", comsigorta.Text);
+                // Admin is bound as the string "true". Only the first-agency insert refers to @ad.
+                da.Parameters.AddWithValue("@ad", "true");
+                da.ExecuteNonQuery();
+            }
+            finally
+            {
+                fr.connect.Close();
+            }
         }
 
         [Obsolete]

@@ -155,6 +155,11 @@ namespace Komisyonum.Tests
             Seed("Anadolu", "Osman");
             Assert.Equal("Böyle Bir Personel Mevcut", Click("btnteknitadd"));
 
+            Box("comteknik").Text = new string('A', 101); // longer than the column: the insert fails
+            Assert.Throws<SqlException>(() => Get<Button>("btnteknitadd").PerformClick());
+            Box("comteknik").Text = "Hasan";
+            Assert.Equal("Başarıyla Eklendi.", Click("btnteknitadd"));
+
             Box("comteknik").Text = "";
             Get<Button>("btnteknitadd").Visible = true; // the box hides it when empty; the handler checks as well
             Assert.Equal("Lütfen Boş Bırakmayınız!!", Click("btnteknitadd"));

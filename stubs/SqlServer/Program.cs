@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Data.Sqlite;
 
@@ -27,7 +28,9 @@ static class Program
             if (created)
             {
                 var schema = sqlite.CreateCommand();
-                schema.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Acentedet.sql"));
+                // SQL Server refuses text longer than its column; SQLite needs a CHECK for that.
+                schema.CommandText = Regex.Replace(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Acentedet.sql")),
+                    @"(\w+) NVARCHAR\((\d+)\)", "$0 CHECK (length($1) <= $2)");
                 schema.ExecuteNonQuery();
             }
         }
