@@ -325,6 +325,7 @@ namespace KomisyonHesabı
             else
             {
                 btnteknitadd.Visible = false;
+                btnteknikd.Visible = false;
             }
             // The flag is reset whatever the branch, because personel leaves it unchanged when no
             // row matches.
@@ -380,6 +381,7 @@ namespace KomisyonHesabı
             else
             {
                 btnsigortaadd.Visible = false;
+                btnsigortad.Visible = false;
             }
             kontrolv3 = true;
         }
@@ -462,6 +464,7 @@ namespace KomisyonHesabı
             else
             {
                 btnacenteadd.Visible = false;
+                btnacented.Visible = false;
             }
             // The flag is reset because kontrol only sets it when rows are returned.
             kontrolv1 = true;
