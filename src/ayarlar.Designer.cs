@@ -43,7 +43,6 @@ namespace KomisyonHesabı
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        [System.Obsolete]
         private void InitializeComponent()
         {
             this.lblacente = new System.Windows.Forms.Label();

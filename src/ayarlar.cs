@@ -8,7 +8,6 @@ namespace KomisyonHesabı
     public partial class ayarlar : Form
     {
         
-        [Obsolete]
         Anasayfa fr = new Anasayfa();
         /// <summary>
         /// Each flag is true when no matching row was found, which lets the caller add a new entry.
@@ -18,7 +17,6 @@ namespace KomisyonHesabı
         bool kontrolv1 = true;
         bool kontrolv2 = true;
         bool kontrolv3 = true;
-        [Obsolete]
         public ayarlar()
         {
             this.InitializeComponent();
@@ -28,7 +26,6 @@ namespace KomisyonHesabı
         {
             this.Close();
         }
-        [Obsolete]
         private void kontrol(string metin)
         {
             // The connection is shared with the Anasayfa instance, so every query method opens it
@@ -91,7 +88,6 @@ namespace KomisyonHesabı
                 fr.connect.Close();
             }
         }
-        [Obsolete]
         private void vericek(string metin)
         {
             fr.connect.Open();
@@ -123,7 +119,6 @@ namespace KomisyonHesabı
                 fr.connect.Close();
             }
         }
-        [Obsolete]
         private void teknik( string metin)
         {
             fr.connect.Open();
@@ -153,7 +148,6 @@ namespace KomisyonHesabı
                 fr.connect.Close();
             }
         }
-        [Obsolete]
         private void button1_Click(object sender, EventArgs e)
         {          
             if (comacente.Items.Count < 1 || comacente.Items.Count < 0)
@@ -188,7 +182,6 @@ namespace KomisyonHesabı
             }
             
         }
-        [Obsolete]
         private void doldur(string metin)
         {
             comacente.Items.Clear();
@@ -245,7 +238,6 @@ namespace KomisyonHesabı
                 fr.connect.Close();
             }
         }
-        [Obsolete]
         private void ekle( string ekletext)
         {
             fr.connect.Open();
@@ -265,13 +257,11 @@ namespace KomisyonHesabı
             }
         }
 
-        [Obsolete]
         private void ayarlar_Load(object sender, EventArgs e)
         {
             doldur("Select Acente from Acentedet");
         } // My Settings Form 
 
-        [Obsolete]
         private void btnteknitadd_Click(object sender, EventArgs e) //Add Btton
         {
             // The check runs before the empty-text test, so kontrolv2 is reset at the end of the
@@ -303,7 +293,6 @@ namespace KomisyonHesabı
             }
         } //Personel Ekleme
 
-        [Obsolete]
         private void comteknik_TextChanged(object sender, EventArgs e) //Teknik Personel Textinin Değişmesi
         {
             // This runs a query on every keystroke. The add button is shown only for a name not
@@ -331,7 +320,6 @@ namespace KomisyonHesabı
             // row matches.
             kontrolv2 = true;
         }
-        [Obsolete]
         private void btnsigortaadd_Click(object sender, EventArgs e) //Şirket Ekleme
         {
             teknik("Select Acente,Sigorta_Sirketi from Acentedet where Acente=@ac and Sigorta_Sirketi=@sss");
@@ -360,7 +348,6 @@ namespace KomisyonHesabı
 
         }
 
-        [Obsolete]
         private void comsigorta_TextChanged(object sender, EventArgs e) //Sigorta Textbox Değiştiğinde
         {
             // This mirrors comteknik_TextChanged for insurance companies, using kontrolv3.
@@ -385,7 +372,6 @@ namespace KomisyonHesabı
             }
             kontrolv3 = true;
         }
-        [Obsolete]
         private void comacente_SelectedValueChanged(object sender, EventArgs e)
         {
             // lblac holds the chosen agency, which vericek and doldurv1 use as their @ac value.
@@ -504,7 +490,6 @@ namespace KomisyonHesabı
             kontrolv1 = true;
         }
 
-        [Obsolete]
         private void btnacented_Click(object sender, EventArgs e)
         {
             // All of the agency's rows go, so its staff and companies go with it.
@@ -517,7 +502,6 @@ namespace KomisyonHesabı
             btnacented.Visible = false;
         }
 
-        [Obsolete]
         private void btnteknikd_Click(object sender, EventArgs e)
         {
             ekle("Delete from Acentedet where Acente=@ac and Teknik_Personel=@tek");
@@ -529,7 +513,6 @@ namespace KomisyonHesabı
             btnteknikd.Visible = false;
         }
 
-        [Obsolete]
         private void btnsigortad_Click(object sender, EventArgs e)
         {
             ekle("Delete from Acentedet where Acente=@ac and Sigorta_Sirketi=@ss");
