@@ -206,7 +206,7 @@ namespace KomisyonHesabı
             this.btnteknitadd.TabIndex = 38;
             this.btnteknitadd.UseVisualStyleBackColor = false;
             this.btnteknitadd.Visible = false;
-            this.btnteknitadd.Click += btnteknitadd_Click;
+            this.btnteknitadd.Click += new System.EventHandler(this.btnteknitadd_Click);
             // 
             // button2
             // 
@@ -235,7 +235,7 @@ namespace KomisyonHesabı
             this.btnacenteadd.TabIndex = 33;
             this.btnacenteadd.UseVisualStyleBackColor = false;
             this.btnacenteadd.Visible = false;
-            this.btnacenteadd.Click += new System.EventHandler(this.button1_Click);
+            this.btnacenteadd.Click += new System.EventHandler(this.btnacenteadd_Click);
             // 
             // close
             // 

@@ -119,7 +119,7 @@ namespace KomisyonHesabı
                 fr.connect.Close();
             }
         }
-        private void teknik( string metin)
+        private void sirket( string metin)
         {
             fr.connect.Open();
             try
@@ -148,7 +148,7 @@ namespace KomisyonHesabı
                 fr.connect.Close();
             }
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnacenteadd_Click(object sender, EventArgs e)
         {          
             if (comacente.Items.Count < 1 || comacente.Items.Count < 0)
             {
@@ -243,13 +243,13 @@ namespace KomisyonHesabı
             fr.connect.Open();
             try
             {
-                SqlCommand da = new SqlCommand(ekletext, fr.connect);
-                da.Parameters.AddWithValue("@ac", comacente.Text);
-                da.Parameters.AddWithValue("@tek", comteknik.Text);
-                da.Parameters.AddWithValue("@ss", comsigorta.Text);
+                SqlCommand komut = new SqlCommand(ekletext, fr.connect);
+                komut.Parameters.AddWithValue("@ac", comacente.Text);
+                komut.Parameters.AddWithValue("@tek", comteknik.Text);
+                komut.Parameters.AddWithValue("@ss", comsigorta.Text);
                 // Admin is bound as the string "true". Only the first-agency insert refers to @ad.
-                da.Parameters.AddWithValue("@ad", "true");
-                da.ExecuteNonQuery();
+                komut.Parameters.AddWithValue("@ad", "true");
+                komut.ExecuteNonQuery();
             }
             finally
             {
@@ -322,7 +322,7 @@ namespace KomisyonHesabı
         }
         private void btnsigortaadd_Click(object sender, EventArgs e) //Şirket Ekleme
         {
-            teknik("Select Acente,Sigorta_Sirketi from Acentedet where Acente=@ac and Sigorta_Sirketi=@sss");
+            sirket("Select Acente,Sigorta_Sirketi from Acentedet where Acente=@ac and Sigorta_Sirketi=@sss");
             if(comsigorta.Text != "" )
             {
                 if(kontrolv3 == true)
@@ -351,7 +351,7 @@ namespace KomisyonHesabı
         private void comsigorta_TextChanged(object sender, EventArgs e) //Sigorta Textbox Değiştiğinde
         {
             // This mirrors comteknik_TextChanged for insurance companies, using kontrolv3.
-            teknik("Select Acente,Sigorta_Sirketi from Acentedet where Acente=@ac and Sigorta_Sirketi=@sss");
+            sirket("Select Acente,Sigorta_Sirketi from Acentedet where Acente=@ac and Sigorta_Sirketi=@sss");
             if(comsigorta.Text !="")
             {
                 if(kontrolv3 == true)
