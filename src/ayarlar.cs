@@ -150,7 +150,7 @@ namespace KomisyonHesabı
         }
         private void btnacenteadd_Click(object sender, EventArgs e)
         {          
-            if (comacente.Items.Count < 1 || comacente.Items.Count < 0)
+            if (comacente.Items.Count < 1)
             {
                 ekle("Insert into Acentedet (Acente,Admin,Alınacak,Verilecek) values (@ac,@ad,0,0)");
                 MessageBox.Show("Başarıyla Eklendi");
